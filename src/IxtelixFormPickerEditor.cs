@@ -1,0 +1,362 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.ComponentModel;
+using System.IO;
+using System.Windows.Forms;
+using TalnoTor.Windows.Forms;
+using System.Reflection;
+using System.Data.Objects;
+using TalnoTor.Configuration.DesignTime;
+
+namespace TalnoTor.Windows.Forms.ComponentModel
+{
+    /// <summary>
+    /// Editor do seletor de formulários
+    /// </summary>
+    internal partial class IxtelixFormPickerEditor : Form
+    {
+        #region Variables
+            /// <summary>
+            /// Lookup field whose data source type the candidate forms must match; null only when
+            /// the parameterless constructor is used, and the loading code dereferences it without
+            /// a check.
+            /// </summary>
+            private TalnoTor.Windows.Forms.IxtelixLookupFieldBase _lookupField;
+            /// <summary>
+            /// Base type that decides which matcher runs: only IxtelixFormQueryBase and
+            /// IxtelixFormCrudBase produce results.
+            /// </summary>
+            private Type _formBaseType;
+            private object _value;
+        #endregion
+
+        #region Properties
+            /// <summary>
+            /// Type of the selected row, set only when OK is clicked with a current row; stays null
+            /// on cancel or an empty grid.
+            /// </summary>
+            public object Value
+            {
+                get
+                {
+                    return _value;
+                }
+            }
+        #endregion
+
+        #region Constructors
+            public IxtelixFormPickerEditor()
+            {
+                InitializeComponent();
+            }
+
+            /// <summary>
+            /// The picker needs both arguments before Load runs, because the load path reads the
+            /// lookup field and the base type.
+            /// </summary>
+            public IxtelixFormPickerEditor(TalnoTor.Windows.Forms.IxtelixLookupFieldBase lookupField, Type formBaseType)
+            {
+                InitializeComponent();
+                _lookupField = lookupField;
+                _formBaseType = formBaseType;
+            }
+        #endregion
+
+        #region Private
+            /// <summary>
+            /// Jogar os componentes passados no data grid, para mostrar ao usuário.
+            /// Carregar as descrições da área de trabalho.
+            /// </summary>
+            private void FormPicker_Load(object sender, EventArgs e)
+            {
+                grdComponents.Columns["ComponentNameColumn"].DataPropertyName = "Name";
+                grdComponents.Columns["NamespaceColumn"].DataPropertyName = "Namespace";
+                grdComponents.Columns["LocationColumn"].DataPropertyName = "Location";
+                fillDataGrid();
+            }
+
+            private void btnBrowse_Click(object sender, EventArgs e)
+            {
+                showDialogAndFillDataGrid();
+            }
+
+            private void btnOK_Click(object sender, EventArgs e)
+            {
+                // Current is null when the grid has no rows, so Value is left unchanged.
+                if (bsComponents.Current != null)
+                    _value = ((IxtelixComponentDescription)bsComponents.Current).Type;
+            }
+
+            /// <summary>
+            /// Returns null when the lookup field is not on a form, no type carries the form's
+            /// name, or the base type is neither supported one.
+            /// </summary>
+            private Type[] getFormTypes(Assembly assembly)
+            {           
+                MessageBox.Show("getFormTypes");
+                if (_lookupField.FindForm() != null)
+                {
+                    var formName = _lookupField.FindForm().ToString();
+                    // Keeps the text before the first space, which is the type name when ToString
+                    // gives "Name, Text: ..."; IndexOf returns -1 on a string with no space, and
+                    // Remove then throws.
+                    formName = formName.Remove(formName.IndexOf(" "));
+                    // Matches on the short name only, so the first type with that name in any
+                    // namespace wins.
+                    Type betterFormType = assembly.GetTypes().Where(tp => tp.Name == formName).FirstOrDefault();
+                    if (betterFormType != null)
+                    {
+                        if (_formBaseType == typeof(IxtelixFormQueryBase))
+                        {
+                            MessageBox.Show("typeof(IxtelixFormQueryBase)");
+                            // Searches the assembly of the matched type, which is the assembly
+                            // just loaded.
+                            return getQueryTypes(betterFormType.Assembly.GetTypes());
+                        }
+                        else if (_formBaseType == typeof(IxtelixFormCrudBase))
+                            return getCrudTypes(betterFormType.Assembly.GetTypes());
+                    }
+                }
+                return null;
+            }
+
+            private Type[] getQueryTypes(Type[] types)
+            {
+                List<Type> querys = new List<Type>();
+
+                foreach (Type tp in types)
+                {
+                    if (_formBaseType.IsAssignableFrom(tp))
+                    {
+                        MessageBox.Show("ok");
+                        // Only forms with a constructor taking an ObjectContext are built; a null
+                        // context is passed because new object[1] holds one null element.
+                        if (tp.GetConstructor(new Type[] { typeof(ObjectContext) }) != null)
+                        {
+                            // The constructor runs for real, so any exception it throws is not
+                            // caught here and ends the whole scan.
+                            object obj = Activator.CreateInstance(tp, new object[1]);
+
+                            PropertyInfo prop = obj.GetType().GetProperty("BindingSource");
+                            if (prop != null)
+                            {
+                                object binding = prop.GetValue(obj, null);
+                                if (binding != null)
+                                {
+                                    Type tp2 = null;
+                                    Type tp3 = null;
+
+                                    if (_lookupField.DataSource != null)
+                                    {
+                                        // Both data sources must be BindingSources whose
+                                        // DataSource is a Type; otherwise the casts throw
+                                        // InvalidCastException, which fillDataGrid reports as a
+                                        // missing main binding source.
+                                        tp2 = (Type)((BindingSource)_lookupField.DataSource).DataSource;
+                                        tp3 = (Type)((BindingSource)binding).DataSource;
+
+
+                                        if (tp2 != null && tp3 != null)
+                                        {
+                                            // Compares full names and not Type identity, so types
+                                            // loaded through different contexts still match.
+                                            if (tp2.FullName == tp3.FullName)
+                                            {
+                                                querys.Add(tp);
+                                            }
+                                        }
+                                    }
+                                }                               
+                            }
+                        }
+                    }
+                }
+                return querys.ToArray();
+            }
+
+            private Type[] getCrudTypes(Type[] types)
+            {
+                List<Type> crudes = new List<Type>();
+
+                foreach (Type tp in types)
+                {
+                    if (_formBaseType.IsAssignableFrom(tp))
+                    {
+                        // Crud forms need a parameterless constructor; any failure while building
+                        // or inspecting one is swallowed and that type is skipped.
+                        if (tp.GetConstructor(new Type[0]) != null)
+                        {
+                            try
+                            {
+                                object obj = Activator.CreateInstance(tp);
+
+                                PropertyInfo prop = obj.GetType().GetProperty("UBNMaster");
+                                if (prop != null)
+                                {
+                                    IxtelixBindingNavigatorBase self = (IxtelixBindingNavigatorBase)prop.GetValue(obj, null);
+
+                                    if (_lookupField.DataSource != null)
+                                    {
+                                        // Pertence a um tipo de binding source
+
+
+                                        Type tp2 = (Type)((BindingSource)_lookupField.DataSource).DataSource;
+                                        // Reads the data source from the navigator exposed by
+                                        // UBNMaster; when that property returns null, the
+                                        // exception is swallowed and the form is skipped.
+                                        Type tp3 = (Type)((BindingSource)self.DataSource).DataSource;
+
+                                        if (tp2 != null && tp3 != null)
+                                        {
+                                            if (tp2.FullName == tp3.FullName)
+                                            {
+                                                crudes.Add(tp);
+                                            }
+                                        }
+                                    }
+                                }
+                            }
+                            catch { }
+                        }
+                    }
+                }
+                return crudes.ToArray();
+            }
+
+
+
+            private List<IxtelixComponentDescription> getComponentsDescription(Assembly assembly)
+            {
+                List<IxtelixComponentDescription> ixtelixFormsInfo = new List<IxtelixComponentDescription>();
+                if (assembly != null)
+                {
+                    Type[] formTypes = getFormTypes(assembly);
+                    if (formTypes != null)
+                        foreach (Type tp in formTypes)
+                        {
+                            // Location is always the dialog's file name, even when the assembly
+                            // came from the project's debug path.
+                            ixtelixFormsInfo.Add(new IxtelixComponentDescription(tp, openFileDialog.FileName));
+                        }
+                }
+                return ixtelixFormsInfo;
+            }
+
+            private void showDialogAndFillDataGrid()
+            {
+                List<IxtelixComponentDescription> ixtelixFormsInfo = new List<IxtelixComponentDescription>();
+                AppDomain tempDomain = null;
+                Assembly assembly = null;
+
+                if (openFileDialog.ShowDialog() == DialogResult.OK)
+                {
+                    if (openFileDialog.FileName != "")
+                    {
+                        try
+                        {
+                            // A separate domain lets the loaded assembly be released by unloading
+                            // it in finally.
+                            tempDomain = AppDomain.CreateDomain("ixtelixTempDomain");
+                            assembly = tempDomain.Load(AssemblyName.GetAssemblyName(openFileDialog.FileName));
+                            MessageBox.Show("aqui sim:" + assembly.FullName);
+
+                            ixtelixFormsInfo = getComponentsDescription(assembly);
+
+                            // The first assignment gives the binding source its item schema, and
+                            // the list then replaces it; later loads append rows.
+                            if (bsComponents.DataSource == null)
+                            {
+                                bsComponents.DataSource = typeof(IxtelixComponentDescription);
+                                bsComponents.DataSource = ixtelixFormsInfo;
+                            }
+                            else
+                            {
+                                foreach (IxtelixComponentDescription item in ixtelixFormsInfo)
+                                {
+                                    bsComponents.Add(item);
+                                }
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            MessageBox.Show(ex.Message + " -> StackTrace: " + ex.StackTrace);
+                        }
+                        finally
+                        {
+                            // tempDomain is still null if the user cancels or if domain creation
+                            // fails.
+                            AppDomain.Unload(tempDomain);
+                        }
+                    }
+                }
+                // Also runs after the dialog is cancelled, since the list is still empty then.
+                if (ixtelixFormsInfo.Count == 0)
+                {
+                    MessageBox.Show("Nenhum formulário foi encontrado.");
+                }
+            }
+
+            /// <summary>
+            /// Runs on Load and scans the first .EXE under the active project's debug path,
+            /// searching subfolders too.
+            /// </summary>
+            private void fillDataGrid()
+            {
+                List<IxtelixComponentDescription> ixtelixFormsInfo = new List<IxtelixComponentDescription>();
+                AppDomain tempDomain = null;
+                Assembly assembly = null;
+                bool erroDatasource = false;
+
+                try
+                {
+                    string assembyPath = Directory.GetFiles(IxtelixSettings.Settings.ActiveProjectDebugPath, "*.EXE", SearchOption.AllDirectories).FirstOrDefault();
+                    if (assembyPath != null)
+                    {
+                        tempDomain = AppDomain.CreateDomain("ixtelixTempDomain");
+                        assembly = tempDomain.Load(AssemblyName.GetAssemblyName(assembyPath));
+                        ixtelixFormsInfo = getComponentsDescription(assembly);
+
+                        if (bsComponents.DataSource == null)
+                        {
+                            bsComponents.DataSource = typeof(IxtelixComponentDescription);
+                            bsComponents.DataSource = ixtelixFormsInfo;
+                        }
+                        else
+                        {
+                            foreach (IxtelixComponentDescription item in ixtelixFormsInfo)
+                            {
+                                bsComponents.Add(item);
+                            }
+                        }
+                    }
+                }
+                catch (System.InvalidCastException)
+                {
+                    MessageBox.Show("A propriedade Data Source necessita de um Binding Source principal.");
+                    // A data source that is not a BindingSource of a Type closes the picker
+                    // instead of showing an empty list.
+                    erroDatasource = true;
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message + " -> StackTrace: " + ex.StackTrace);
+                }
+                finally
+                {
+                    if (tempDomain != null)
+                        AppDomain.Unload(tempDomain);
+                }
+                if (erroDatasource)
+                    this.Close();
+                else
+                {
+                    if (ixtelixFormsInfo.Count == 0)
+                    {
+                        MessageBox.Show("Nenhum formulário foi encontrado.");
+                    }
+                }
+            }
+        #endregion
+    }
+}
