@@ -26,6 +26,17 @@ namespace TalnoTor.Windows.Forms.ComponentModel
         }
 
         /// <summary>
+        /// Asks the linked component's design site, as .NET's own DesignerActionList does; Mono's
+        /// DesignerActionList.GetService always returns null and is not virtual.
+        /// </summary>
+        public new object GetService(Type serviceType)
+        {
+            if (Component != null && Component.Site != null)
+                return Component.Site.GetService(serviceType);
+            return null;
+        }
+
+        /// <summary>
         /// Throws ArgumentException when the linked component has no property with this name, so
         /// callers never get null back.
         /// </summary>

@@ -24,7 +24,15 @@ namespace TalnoTor.Windows.Forms.ComponentModel
         }
 
         /// <summary>
-        /// Lets the user pick a form type derived from IxtelixFormCrudBase. The incoming value is
+        /// Base type of the forms that the picker lists.
+        /// </summary>
+        protected virtual Type FormBaseType
+        {
+            get { return typeof( IxtelixFormCrudBase ); }
+        }
+
+        /// <summary>
+        /// Lets the user pick a form type derived from FormBaseType. The incoming value is
         /// returned unchanged when there is no provider or editor service, or the dialog is not
         /// confirmed with OK.
         /// </summary>
@@ -50,7 +58,7 @@ namespace TalnoTor.Windows.Forms.ComponentModel
                         FieldInfo fieldInfo = instance.GetType().GetField( "LinkedControl", flags );
                         object instanceLinkedControl = fieldInfo.GetValue( instance );
 
-                        IxtelixFormPickerEditor ixtelixFormPickerEditor = new IxtelixFormPickerEditor( ( IxtelixLookupFieldBase )instanceLinkedControl, typeof( IxtelixFormCrudBase ) );
+                        IxtelixFormPickerEditor ixtelixFormPickerEditor = new IxtelixFormPickerEditor( ( IxtelixLookupFieldBase )instanceLinkedControl, FormBaseType );
                         if ( wfes.ShowDialog( ixtelixFormPickerEditor ) == DialogResult.OK )
                         {
                             value = ixtelixFormPickerEditor.Value;
@@ -58,7 +66,7 @@ namespace TalnoTor.Windows.Forms.ComponentModel
                     }
                     else
                     {
-                        IxtelixFormPickerEditor ixtelixFormPickerEditor = new IxtelixFormPickerEditor( ( IxtelixLookupFieldBase )context.Instance, typeof( IxtelixFormCrudBase ) );
+                        IxtelixFormPickerEditor ixtelixFormPickerEditor = new IxtelixFormPickerEditor( ( IxtelixLookupFieldBase )context.Instance, FormBaseType );
 
                         if ( wfes.ShowDialog( ixtelixFormPickerEditor ) == DialogResult.OK )
                         {

@@ -94,7 +94,6 @@ namespace TalnoTor.Windows.Forms.ComponentModel
             /// </summary>
             private Type[] getFormTypes(Assembly assembly)
             {           
-                MessageBox.Show("getFormTypes");
                 if (_lookupField.FindForm() != null)
                 {
                     var formName = _lookupField.FindForm().ToString();
@@ -109,7 +108,6 @@ namespace TalnoTor.Windows.Forms.ComponentModel
                     {
                         if (_formBaseType == typeof(IxtelixFormQueryBase))
                         {
-                            MessageBox.Show("typeof(IxtelixFormQueryBase)");
                             // Searches the assembly of the matched type, which is the assembly
                             // just loaded.
                             return getQueryTypes(betterFormType.Assembly.GetTypes());
@@ -129,7 +127,6 @@ namespace TalnoTor.Windows.Forms.ComponentModel
                 {
                     if (_formBaseType.IsAssignableFrom(tp))
                     {
-                        MessageBox.Show("ok");
                         // Only forms with a constructor taking an ObjectContext are built; a null
                         // context is passed because new object[1] holds one null element.
                         if (tp.GetConstructor(new Type[] { typeof(ObjectContext) }) != null)
@@ -259,7 +256,6 @@ namespace TalnoTor.Windows.Forms.ComponentModel
                             // it in finally.
                             tempDomain = AppDomain.CreateDomain("ixtelixTempDomain");
                             assembly = tempDomain.Load(AssemblyName.GetAssemblyName(openFileDialog.FileName));
-                            MessageBox.Show("aqui sim:" + assembly.FullName);
 
                             ixtelixFormsInfo = getComponentsDescription(assembly);
 
