@@ -1,5 +1,7 @@
-// The designer host's part that Mono lacks: serves the DesignBinding stand-ins to Type.GetType,
-// and resolves the active project's assemblies that AppDomain.Load hands back.
+// The designer host's part that Mono lacks: a design surface whose root form reports its design
+// site name as .NET's does, the DesignBinding stand-ins served to Type.GetType, and the active
+// project's assemblies that AppDomain.Load hands back resolved from its folder.
+using System.ComponentModel.Design;
 using System.IO;
 using System.Reflection;
 
@@ -23,6 +25,33 @@ namespace System.Windows.Forms.Design
                 }
                 return null;
             };
+        }
+
+        /// <summary>
+        /// A loaded design surface whose root form is sited as rootName, with the
+        /// DesignerActionUIService that a designer host offers (Mono's: its Refresh is not
+        /// implemented).
+        /// </summary>
+        public static DesignSurface CreateSurface(string rootName)
+        {
+            DesignSurface surface = new DesignSurface();
+            surface.BeginLoad(typeof(DesignRootForm));
+            IDesignerHost host = (IDesignerHost)surface.GetService(typeof(IDesignerHost));
+            host.RootComponent.Site.Name = rootName;
+            host.AddService(typeof(DesignerActionUIService), Activator.CreateInstance(typeof(DesignerActionUIService), true));
+            return surface;
+        }
+
+        /// <summary>
+        /// Mono's Form.ToString leaves out the design site name that .NET's Component.ToString
+        /// puts first.
+        /// </summary>
+        public class DesignRootForm : Form
+        {
+            public override string ToString()
+            {
+                return Site == null ? base.ToString() : Site.Name + " [" + GetType().FullName + "], Text: " + Text;
+            }
         }
     }
 }

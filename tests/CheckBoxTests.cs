@@ -1,0 +1,61 @@
+using System;
+using System.ComponentModel.Design;
+using System.Windows.Forms;
+using TalnoTor.Windows.Forms;
+using Xunit;
+
+namespace Tests
+{
+    public class CheckBoxTests
+    {
+        /// <summary>
+        /// Mono's DesignerActionUIService.Refresh, which the smart tag calls last, is not
+        /// implemented; the rules have run by then.
+        /// </summary>
+        static void SetThroughSmartTag( DesignerActionList smartTag, string property, object value )
+        {
+            Exception refresh = Record.Exception( () => Designer.Set( smartTag, property, value ) );
+            Assert.IsType<NotImplementedException>( refresh );
+        }
+
+        [Fact]
+        public void SmartTagIsNumericRewritesValuesAndRefusesText()
+        {
+            IxtelixCheckBoxBase checkBox = Designer.Create<IxtelixCheckBoxBase>();
+            DesignerActionList smartTag = Designer.SmartTag( checkBox );
+
+            SetThroughSmartTag( smartTag, "IsNumeric", true );
+            Assert.Equal( new object[] { "1", "0" }, new[] { Designer.Get( smartTag, "CheckedValue" ), Designer.Get( smartTag, "UncheckedValue" ) } );
+
+            FormatException refused = Assert.Throws<FormatException>( () => Designer.Set( smartTag, "CheckedValue", "sim" ) );
+            Assert.Equal( "Valor inválido, somente valores numéricos são aceitos", refused.Message );
+
+            Designer.Set( smartTag, "CheckedValue", "5" );
+            SetThroughSmartTag( smartTag, "IsNumeric", false );
+            Assert.Equal( new[] { "S", "N" }, new[] { checkBox.CheckedValue, checkBox.UncheckedValue } );
+        }
+
+        [Fact]
+        public void SwitchingToNumericKeepsValidNumbers()
+        {
+            IxtelixCheckBoxBase checkBox = Designer.Create<IxtelixCheckBoxBase>();
+            Designer.SmartTag( checkBox );
+            checkBox.CheckedValue = "5";
+            checkBox.UncheckedValue = "9";
+            checkBox.IsNumeric = true;
+            Assert.Equal( new[] { "5", "9" }, new[] { checkBox.CheckedValue, checkBox.UncheckedValue } );
+        }
+
+        [Fact]
+        public void PropertyGridEditorAppliesTheRules()
+        {
+            IxtelixCheckBoxBase checkBox = Designer.Create<IxtelixCheckBoxBase>();
+            Designer grid = new Designer( checkBox, "IsNumeric" );
+            ( ( System.Drawing.Design.UITypeEditor )grid.PropertyDescriptor.GetEditor( typeof( System.Drawing.Design.UITypeEditor ) ) ).GetEditStyle( grid );
+
+            grid.PropertyDescriptor.SetValue( checkBox, true );
+            Assert.Equal( new[] { "1", "0" }, new[] { checkBox.CheckedValue, checkBox.UncheckedValue } );
+            Assert.Throws<FormatException>( () => Designer.Set( checkBox, "UncheckedValue", "não" ) );
+        }
+    }
+}
