@@ -11,8 +11,8 @@ namespace System.Windows.Forms.Design
         }
 
         /// <summary>
-        /// Lists rootDataSource's members in a drop-down; a click chooses one. Returns null when
-        /// nothing is chosen.
+        /// Lists rootDataSource's members in a drop-down (the toolkit passes no rootDataMember); a
+        /// click chooses one. Returns null when nothing is chosen.
         /// </summary>
         public DesignBinding Pick(ITypeDescriptorContext context, IServiceProvider provider, bool showDataSources, bool showDataMembers, bool selectListMembers, object rootDataSource, string rootDataMember, DesignBinding initialSelection)
         {
@@ -20,7 +20,7 @@ namespace System.Windows.Forms.Design
             ListBox members = new ListBox();
             if (rootDataSource != null)
             {
-                foreach (PropertyDescriptor property in ListBindingHelper.GetListItemProperties(rootDataSource, rootDataMember, null))
+                foreach (PropertyDescriptor property in ListBindingHelper.GetListItemProperties(rootDataSource))
                     members.Items.Add(property.Name);
             }
             members.Click += delegate { service.CloseDropDown(); };

@@ -25,7 +25,11 @@ namespace Tests
         static Designer()
         {
             DesignHostStandIns.Install( IxtelixSettings.Settings.ActiveProjectDebugPath );
-            host = ( IDesignerHost )DesignHostStandIns.CreateSurface( "FormCliente" ).GetService( typeof( IDesignerHost ) );
+            DesignSurface surface = DesignHostStandIns.CreateSurface( "FormCliente" );
+            host = ( IDesignerHost )surface.GetService( typeof( IDesignerHost ) );
+            Form window = new Form();
+            window.Controls.Add( ( Control )surface.View );
+            window.Show();
         }
 
         public static T Create<T>( Control parent = null ) where T : Control
