@@ -8,4 +8,4 @@ pg_ctlcluster 15 main status >/dev/null 2>&1 || pg_ctlcluster 15 main start
 as_postgres() { su postgres -c "psql -qtAc \"$1\""; }
 [ "$(as_postgres "SELECT 1 FROM pg_roles WHERE rolname = 'ixtelix'")" = 1 ] || as_postgres "CREATE ROLE ixtelix LOGIN PASSWORD 'ixtelix'"
 [ "$(as_postgres "SELECT 1 FROM pg_database WHERE datname = 'ixtelix'")" = 1 ] || as_postgres "CREATE DATABASE ixtelix OWNER ixtelix"
-PGPASSWORD=ixtelix psql -h 127.0.0.1 -U ixtelix -d ixtelix -q -f src/Security/tb_seg.sql
+PGOPTIONS="-c client_min_messages=warning" PGPASSWORD=ixtelix psql -h 127.0.0.1 -U ixtelix -d ixtelix -q -f src/Security/tb_seg.sql
