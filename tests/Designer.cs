@@ -30,6 +30,16 @@ namespace Tests
             Form window = new Form();
             window.Controls.Add( ( Control )surface.View );
             window.Show();
+            // Disposed before Mono's X connection closes, which its finalizer would need.
+            AppDomain.CurrentDomain.ProcessExit += delegate { window.Dispose(); surface.Dispose(); };
+        }
+
+        /// <summary>
+        /// A type of the sample project, resolved from its folder as the host resolves it.
+        /// </summary>
+        public static Type SampleType( string name )
+        {
+            return Type.GetType( name + ", Sample", true );
         }
 
         public static T Create<T>( Control parent = null ) where T : Control

@@ -1,10 +1,9 @@
-using System;
 using System.IO;
 
 namespace TalnoTor.Configuration.DesignTime
 {
     /// <summary>
-    /// Design-time settings, read once from IxtelixSettings.ini beside the designer host: one
+    /// Design-time settings, read once from IxtelixSettings.ini beside this assembly: one
     /// "Name=value" a line (ActiveProjectDebugPath, ConnectionString, Security.ModuleId). A
     /// relative ActiveProjectDebugPath is taken from the file's folder.
     /// </summary>
@@ -17,7 +16,7 @@ namespace TalnoTor.Configuration.DesignTime
             get
             {
                 if ( _settings == null )
-                    _settings = new IxtelixSettings( Path.Combine( AppDomain.CurrentDomain.BaseDirectory, "IxtelixSettings.ini" ) );
+                    _settings = new IxtelixSettings( Path.Combine( Path.GetDirectoryName( typeof( IxtelixSettings ).Assembly.Location ), "IxtelixSettings.ini" ) );
                 return _settings;
             }
         }
