@@ -2,16 +2,9 @@
 # Installs what is missing, starts PostgreSQL, builds everything and runs the tests under Mono.
 set -euo pipefail
 cd "$(dirname "$0")"
-export DEBIAN_FRONTEND=noninteractive
-need=()
-command -v mono >/dev/null || need+=(mono-complete)
-command -v xvfb-run >/dev/null || need+=(xvfb xauth)
-[ -x /usr/lib/postgresql/15/bin/postgres ] || need+=(postgresql-15)
-if [ ${#need[@]} -gt 0 ]; then
-  apt-get update -qq && apt-get install -y -qq "${need[@]}" >/dev/null
-fi
-bash database.sh
+bash setup.sh
 dotnet build tests/Tests.csproj -v q -nologo
+dotnet build examples/Host/Host.csproj -v q -nologo
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
 out=$(mktemp)
 status=0

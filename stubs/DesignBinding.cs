@@ -14,5 +14,10 @@ namespace System.Windows.Forms.Design
         public object DataSource { get; private set; }
 
         public string DataMember { get; private set; }
+
+        public override string ToString()
+        {
+            return DataMember;
+        }
     }
 }
