@@ -1,9 +1,11 @@
 #!/usr/bin/env bash
 # Installs what is missing (Mono, Xvfb, PostgreSQL 15), starts this machine's PostgreSQL cluster
-# and creates the ixtelix role and the database named by $1 (ixtelix) with the security tables.
+# and creates the ixtelix role and the database named by $1 (ixtelix) with the security tables
+# (src/Security/tb_seg.sql), then loads any further SQL files named after $1.
 set -euo pipefail
 cd "$(dirname "$0")"
 database=${1:-ixtelix}
+sql_files=(src/Security/tb_seg.sql "${@:2}")
 need=()
 command -v mono >/dev/null || need+=(mono-complete)
 command -v xvfb-run >/dev/null || need+=(xvfb xauth)
@@ -16,4 +18,4 @@ pg_ctlcluster 15 main status >/dev/null 2>&1 || pg_ctlcluster 15 main start
 as_postgres() { su postgres -c "psql -qtAc \"$1\""; }
 [ "$(as_postgres "SELECT 1 FROM pg_roles WHERE rolname = 'ixtelix'")" = 1 ] || as_postgres "CREATE ROLE ixtelix LOGIN PASSWORD 'ixtelix'"
 [ "$(as_postgres "SELECT 1 FROM pg_database WHERE datname = '$database'")" = 1 ] || as_postgres "CREATE DATABASE $database OWNER ixtelix"
-PGOPTIONS="-c client_min_messages=warning" PGPASSWORD=ixtelix psql -h 127.0.0.1 -U ixtelix -d "$database" -q -f src/Security/tb_seg.sql
+PGOPTIONS="-c client_min_messages=warning" PGPASSWORD=ixtelix psql -h 127.0.0.1 -U ixtelix -d "$database" -q "${sql_files[@]/#/-f}"

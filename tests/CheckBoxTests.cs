@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel.Design;
-using System.Windows.Forms;
 using TalnoTor.Windows.Forms;
 using Xunit;
 
@@ -8,30 +7,20 @@ namespace Tests
 {
     public class CheckBoxTests
     {
-        /// <summary>
-        /// Mono's DesignerActionUIService.Refresh, which the smart tag calls last, is not
-        /// implemented; the rules have run by then.
-        /// </summary>
-        static void SetThroughSmartTag( DesignerActionList smartTag, string property, object value )
-        {
-            Exception refresh = Record.Exception( () => Designer.Set( smartTag, property, value ) );
-            Assert.IsType<NotImplementedException>( refresh );
-        }
-
         [Fact]
         public void SmartTagIsNumericRewritesValuesAndRefusesText()
         {
             IxtelixCheckBoxBase checkBox = Designer.Create<IxtelixCheckBoxBase>();
             DesignerActionList smartTag = Designer.SmartTag( checkBox );
 
-            SetThroughSmartTag( smartTag, "IsNumeric", true );
+            Designer.SetIsNumeric( smartTag, true );
             Assert.Equal( new object[] { "1", "0" }, new[] { Designer.Get( smartTag, "CheckedValue" ), Designer.Get( smartTag, "UncheckedValue" ) } );
 
             FormatException refused = Assert.Throws<FormatException>( () => Designer.Set( smartTag, "CheckedValue", "sim" ) );
             Assert.Equal( "Valor inválido, somente valores numéricos são aceitos", refused.Message );
 
             Designer.Set( smartTag, "CheckedValue", "5" );
-            SetThroughSmartTag( smartTag, "IsNumeric", false );
+            Designer.SetIsNumeric( smartTag, false );
             Assert.Equal( new[] { "S", "N" }, new[] { checkBox.CheckedValue, checkBox.UncheckedValue } );
         }
 

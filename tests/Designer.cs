@@ -59,6 +59,15 @@ namespace Tests
             TypeDescriptor.GetProperties( instance )[property].SetValue( instance, value );
         }
 
+        /// <summary>
+        /// Sets a smart tag's IsNumeric: Mono's DesignerActionUIService.Refresh, which the smart
+        /// tag calls last, is not implemented; the rules have run by then.
+        /// </summary>
+        public static void SetIsNumeric( DesignerActionList smartTag, bool value )
+        {
+            Assert.IsType<NotImplementedException>( Record.Exception( () => Set( smartTag, "IsNumeric", value ) ) );
+        }
+
         public static object Get( object instance, string property )
         {
             return TypeDescriptor.GetProperties( instance )[property].GetValue( instance );

@@ -7,17 +7,11 @@ namespace Tests
 {
     public class MemberPickerTests
     {
-        public class Cidade
-        {
-            public int Id { get; set; }
-            public string Nome { get; set; }
-        }
-
         [Fact]
         public void LookupSourcePickerReturnsTheChosenMemberOrKeepsTheOldOne()
         {
             IxtelixLookupFieldBase lookup = Designer.Create<IxtelixLookupFieldBase>();
-            lookup.LookupSource = new BindingSource { DataSource = typeof( Cidade ) };
+            lookup.LookupSource = new BindingSource { DataSource = Designer.SampleType( "Sample.Cidade" ) };
             object listed = null;
 
             Designer displayMember = new Designer( lookup, "DisplayMember", onDropDown: list => { listed = string.Join( ",", list.Items.Cast<string>() ); list.SelectedItem = "Nome"; } );
@@ -35,7 +29,7 @@ namespace Tests
         public void DataSourcePickerListsTheDataSourceFieldsForKeyMember()
         {
             IxtelixLookupFieldBase lookup = Designer.Create<IxtelixLookupFieldBase>();
-            lookup.DataSource = new BindingSource { DataSource = typeof( Cidade ) };
+            lookup.DataSource = new BindingSource { DataSource = Designer.SampleType( "Sample.Cidade" ) };
             lookup.LookupSource = new BindingSource { DataSource = typeof( BindingTests.Row ) };
 
             Designer keyMember = new Designer( lookup, "KeyMember", onDropDown: list => list.SelectedIndex = 0 );

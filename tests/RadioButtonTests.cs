@@ -13,15 +13,14 @@ namespace Tests
             IxtelixRadioButtonBase radio = Designer.Create<IxtelixRadioButtonBase>();
             DesignerActionList smartTag = Designer.SmartTag( radio );
 
-            // Mono's DesignerActionUIService.Refresh, called last, is not implemented.
-            Assert.IsType<NotImplementedException>( Record.Exception( () => Designer.Set( smartTag, "IsNumeric", true ) ) );
+            Designer.SetIsNumeric( smartTag, true );
             Assert.Equal( "1", Designer.Get( smartTag, "Value" ) );
 
             FormatException refused = Assert.Throws<FormatException>( () => Designer.Set( smartTag, "Value", "um" ) );
             Assert.Equal( "Valor inválido, somente valores numéricos são aceitos", refused.Message );
 
             Designer.Set( smartTag, "Value", "7" );
-            Assert.IsType<NotImplementedException>( Record.Exception( () => Designer.Set( smartTag, "IsNumeric", false ) ) );
+            Designer.SetIsNumeric( smartTag, false );
             Assert.Equal( "Insira um valor", radio.Value );
         }
     }
