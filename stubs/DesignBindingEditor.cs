@@ -17,16 +17,14 @@ namespace System.Windows.Forms.Design
 
         public override object EditValue(ITypeDescriptorContext context, IServiceProvider provider, object value)
         {
-            IWindowsFormsEditorService service = (IWindowsFormsEditorService)provider.GetService(typeof(IWindowsFormsEditorService));
             ListBox members = new ListBox { DisplayMember = "Text" };
             foreach (BindingSource source in ((DesignerActionList)context.Instance).Component.Site.Container.Components.OfType<BindingSource>())
             {
                 foreach (PropertyDescriptor property in ListBindingHelper.GetListItemProperties(source))
                     members.Items.Add(new { Text = source.Site.Name + "." + property.Name, Binding = new DesignBinding(source, property.Name) });
             }
-            members.Click += delegate { service.CloseDropDown(); };
-            service.DropDownControl(members);
-            return members.SelectedItem == null ? value : TypeDescriptor.GetProperties(members.SelectedItem)["Binding"].GetValue(members.SelectedItem);
+            object member = DesignBindingPicker.DropDown(provider, members);
+            return member == null ? value : TypeDescriptor.GetProperties(member)["Binding"].GetValue(member);
         }
     }
 }

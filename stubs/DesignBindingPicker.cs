@@ -6,7 +6,7 @@ namespace System.Windows.Forms.Design
 {
     public class DesignBindingPicker
     {
-        private DesignBindingPicker()
+        internal DesignBindingPicker()
         {
         }
 
@@ -16,16 +16,26 @@ namespace System.Windows.Forms.Design
         /// </summary>
         public DesignBinding Pick(ITypeDescriptorContext context, IServiceProvider provider, bool showDataSources, bool showDataMembers, bool selectListMembers, object rootDataSource, string rootDataMember, DesignBinding initialSelection)
         {
-            IWindowsFormsEditorService service = (IWindowsFormsEditorService)provider.GetService(typeof(IWindowsFormsEditorService));
             ListBox members = new ListBox();
             if (rootDataSource != null)
             {
                 foreach (PropertyDescriptor property in ListBindingHelper.GetListItemProperties(rootDataSource))
                     members.Items.Add(property.Name);
             }
-            members.Click += delegate { service.CloseDropDown(); };
-            service.DropDownControl(members);
-            return members.SelectedItem == null ? null : new DesignBinding(rootDataSource, (string)members.SelectedItem);
+            object member = DropDown(provider, members);
+            return member == null ? null : new DesignBinding(rootDataSource, (string)member);
+        }
+
+        /// <summary>
+        /// Drops list down under the property until a click; gives the chosen item, or null when
+        /// nothing is chosen.
+        /// </summary>
+        internal static object DropDown(IServiceProvider provider, ListBox list)
+        {
+            IWindowsFormsEditorService service = (IWindowsFormsEditorService)provider.GetService(typeof(IWindowsFormsEditorService));
+            list.Click += delegate { service.CloseDropDown(); };
+            service.DropDownControl(list);
+            return list.SelectedItem;
         }
     }
 }

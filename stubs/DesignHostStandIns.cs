@@ -1,6 +1,6 @@
 // The designer host's part that Mono lacks: a design surface whose root form reports its design
-// site name as .NET's does, the DesignBinding stand-ins served to Type.GetType, and the active
-// project's assemblies that AppDomain.Load hands back resolved from its folder.
+// site name as .NET's does, the designer's stand-ins in this folder served to Type.GetType, and
+// the active project's assemblies that AppDomain.Load hands back resolved from its folder.
 using System.ComponentModel.Design;
 using System.IO;
 using System.Reflection;
@@ -13,7 +13,8 @@ namespace System.Windows.Forms.Design
         {
             AppDomain.CurrentDomain.TypeResolve += delegate(object sender, ResolveEventArgs e)
             {
-                return e.Name.StartsWith("System.Windows.Forms.Design.DesignBinding") ? typeof(DesignBinding).Assembly : null;
+                Assembly standIns = typeof(DesignBinding).Assembly;
+                return standIns.GetType(e.Name.Split(',')[0]) != null ? standIns : null;
             };
             AppDomain.CurrentDomain.AssemblyResolve += delegate(object sender, ResolveEventArgs e)
             {
