@@ -69,10 +69,10 @@ namespace TalnoTor.Windows.Forms.ComponentModel
         }
 
         [ DesignerSerializationVisibility( DesignerSerializationVisibility.Hidden ) ]
-        [ Editor( "System.Windows.Forms.Design.DesignBindingEditor", typeof( UITypeEditor ) ) ]
+        [ Editor( "System.Windows.Forms.Design.DesignBindingEditor, System.Design, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a", typeof( UITypeEditor ) ) ]
         [ DefaultValue( null ) ]
         [ Bindable( true, BindingDirection.OneWay ) ]
-        [ TypeConverter( "System.Windows.Forms.Design.DesignBindingConverter" ) ]
+        [ TypeConverter( "System.Windows.Forms.Design.DesignBindingConverter, System.Design, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a" ) ]
         public object ValueField
         {
             get
@@ -133,9 +133,8 @@ namespace TalnoTor.Windows.Forms.ComponentModel
         }
 
         /// <summary>
-        /// The parsed number is discarded; only the check matters. Only FormatException gets the
-        /// user-facing message. A null value raises ArgumentNullException, and a value outside int
-        /// range such as "3000000000" raises OverflowException.
+        /// The parsed number is discarded; only the check matters. A null value or one outside int
+        /// range such as "3000000000" gets the same user-facing message.
         /// </summary>
         void ValidateProperty( object sender, string property )
         {
@@ -143,7 +142,7 @@ namespace TalnoTor.Windows.Forms.ComponentModel
             {
                 int valorConvertido = int.Parse( this.GetText( sender, property ) );
             }
-            catch ( FormatException )
+            catch ( Exception ex ) when ( ex is FormatException || ex is OverflowException || ex is ArgumentNullException )
             {
                 throw new FormatException( "Valor inválido, somente valores numéricos são aceitos" );
             }

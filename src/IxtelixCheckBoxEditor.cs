@@ -12,8 +12,8 @@ namespace TalnoTor.Windows.Forms.ComponentModel
     internal class IxtelixCheckBoxEditor : UITypeEditor
     {
         /// <summary>
-        /// Each time the property grid asks for the edit style, a handler is attached to the
-        /// instance's PropertyChanged event, and nothing ever detaches it.
+        /// Each time the property grid asks for the edit style, this editor's handler is attached
+        /// to the instance's PropertyChanged event, once per instance.
         /// </summary>
         public override UITypeEditorEditStyle GetEditStyle(System.ComponentModel.ITypeDescriptorContext context)
         {
@@ -30,6 +30,7 @@ namespace TalnoTor.Windows.Forms.ComponentModel
             // The target must have a PropertyChanged event whose delegate signature fits the named
             // method on this editor.
             Delegate eh = Delegate.CreateDelegate(evInfo.EventHandlerType, this, methodName);
+            evInfo.RemoveEventHandler(target, eh);
             evInfo.AddEventHandler(target, eh);
         }
 
@@ -72,12 +73,9 @@ namespace TalnoTor.Windows.Forms.ComponentModel
         {
             try
             {
-                // int.Parse also throws ArgumentNullException for a null value and
-                // OverflowException outside the Int32 range, and neither is turned into the
-                // message below.
                 int i = int.Parse(this.GetText(sender, property));
             }
-            catch(FormatException)
+            catch(Exception ex) when (ex is FormatException || ex is OverflowException || ex is ArgumentNullException)
             {
                throw new FormatException("Valor inválido, somente valores numéricos são aceitos");
             }

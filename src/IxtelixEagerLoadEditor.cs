@@ -30,8 +30,8 @@ namespace TalnoTor.Windows.Forms.ComponentModel
                 {
                     IxtelixBindingNavigatorBase linkedControl = null;
 
-                    // The exact-type check means subclasses of the action list or of the navigator
-                    // fall through, leaving linkedControl null and showing the message.
+                    // The exact-type check means subclasses of the action list fall through, leaving
+                    // linkedControl null and showing the message; any navigator is taken.
                     if (context.Instance.GetType() == typeof(IxtelixBindingNavigatorActionList))
                     {
                         IxtelixBindingNavigatorActionList actionList = (IxtelixBindingNavigatorActionList)context.Instance;
@@ -42,7 +42,7 @@ namespace TalnoTor.Windows.Forms.ComponentModel
                         FieldInfo fieldInfo = actionList.GetType().GetField("LinkedControl", flags);
                         linkedControl = (IxtelixBindingNavigatorBase)fieldInfo.GetValue(actionList);
                     }
-                    else if (context.Instance.GetType() == typeof(IxtelixBindingNavigatorBase))
+                    else if (context.Instance is IxtelixBindingNavigatorBase)
                     {
                         linkedControl = (IxtelixBindingNavigatorBase)context.Instance;
                     }

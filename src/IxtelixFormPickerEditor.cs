@@ -131,9 +131,17 @@ namespace TalnoTor.Windows.Forms.ComponentModel
                         // context is passed because new object[1] holds one null element.
                         if (tp.GetConstructor(new Type[] { typeof(ObjectContext) }) != null)
                         {
-                            // The constructor runs for real, so any exception it throws is not
-                            // caught here and ends the whole scan.
-                            object obj = Activator.CreateInstance(tp, new object[1]);
+                            // The constructor runs for real; a form whose constructor throws
+                            // with a null context is skipped.
+                            object obj;
+                            try
+                            {
+                                obj = Activator.CreateInstance(tp, new object[1]);
+                            }
+                            catch (TargetInvocationException)
+                            {
+                                continue;
+                            }
 
                             PropertyInfo prop = obj.GetType().GetProperty("BindingSource");
                             if (prop != null)
@@ -223,7 +231,7 @@ namespace TalnoTor.Windows.Forms.ComponentModel
 
 
 
-            private List<IxtelixComponentDescription> getComponentsDescription(Assembly assembly)
+            private List<IxtelixComponentDescription> getComponentsDescription(Assembly assembly, string location)
             {
                 List<IxtelixComponentDescription> ixtelixFormsInfo = new List<IxtelixComponentDescription>();
                 if (assembly != null)
@@ -232,9 +240,7 @@ namespace TalnoTor.Windows.Forms.ComponentModel
                     if (formTypes != null)
                         foreach (Type tp in formTypes)
                         {
-                            // Location is always the dialog's file name, even when the assembly
-                            // came from the project's debug path.
-                            ixtelixFormsInfo.Add(new IxtelixComponentDescription(tp, openFileDialog.FileName));
+                            ixtelixFormsInfo.Add(new IxtelixComponentDescription(tp, location));
                         }
                 }
                 return ixtelixFormsInfo;
@@ -257,7 +263,7 @@ namespace TalnoTor.Windows.Forms.ComponentModel
                             tempDomain = AppDomain.CreateDomain("ixtelixTempDomain");
                             assembly = tempDomain.Load(AssemblyName.GetAssemblyName(openFileDialog.FileName));
 
-                            ixtelixFormsInfo = getComponentsDescription(assembly);
+                            ixtelixFormsInfo = getComponentsDescription(assembly, openFileDialog.FileName);
 
                             // The first assignment gives the binding source its item schema, and
                             // the list then replaces it; later loads append rows.
@@ -285,11 +291,10 @@ namespace TalnoTor.Windows.Forms.ComponentModel
                             AppDomain.Unload(tempDomain);
                         }
                     }
-                }
-                // Also runs after the dialog is cancelled, since the list is still empty then.
-                if (ixtelixFormsInfo.Count == 0)
-                {
-                    MessageBox.Show("Nenhum formulário foi encontrado.");
+                    if (ixtelixFormsInfo.Count == 0)
+                    {
+                        MessageBox.Show("Nenhum formulário foi encontrado.");
+                    }
                 }
             }
 
@@ -311,7 +316,7 @@ namespace TalnoTor.Windows.Forms.ComponentModel
                     {
                         tempDomain = AppDomain.CreateDomain("ixtelixTempDomain");
                         assembly = tempDomain.Load(AssemblyName.GetAssemblyName(assembyPath));
-                        ixtelixFormsInfo = getComponentsDescription(assembly);
+                        ixtelixFormsInfo = getComponentsDescription(assembly, assembyPath);
 
                         if (bsComponents.DataSource == null)
                         {

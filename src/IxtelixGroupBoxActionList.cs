@@ -24,10 +24,10 @@ namespace TalnoTor.Windows.Forms.ComponentModel
         /// drop-down. Hidden keeps this panel property out of the generated designer code.
         /// </summary>
         [ DesignerSerializationVisibility( DesignerSerializationVisibility.Hidden ) ]
-        [ Editor( "System.Windows.Forms.Design.DesignBindingEditor", typeof( UITypeEditor ) ) ]
+        [ Editor( "System.Windows.Forms.Design.DesignBindingEditor, System.Design, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a", typeof( UITypeEditor ) ) ]
         [ DefaultValue( null ) ]
         [ Bindable( true, BindingDirection.OneWay ) ]
-        [ TypeConverter( "System.Windows.Forms.Design.DesignBindingConverter" ) ]
+        [ TypeConverter( "System.Windows.Forms.Design.DesignBindingConverter, System.Design, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a" ) ]
         public object ValueField
         {
             get

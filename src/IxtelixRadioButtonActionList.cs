@@ -55,8 +55,8 @@ namespace TalnoTor.Windows.Forms.ComponentModel
             }        
         }
         
-        [ TypeConverter( "System.Windows.Forms.Design.DesignBindingConverter" ) ]
-        [ Editor( "System.Windows.Forms.Design.DesignBindingEditor", typeof( UITypeEditor ) ) ]
+        [ TypeConverter( "System.Windows.Forms.Design.DesignBindingConverter, System.Design, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a" ) ]
+        [ Editor( "System.Windows.Forms.Design.DesignBindingEditor, System.Design, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a", typeof( UITypeEditor ) ) ]
         [ DefaultValue( null ) ]
         [ Bindable( true, BindingDirection.OneWay ) ]
         [ DesignerSerializationVisibility( DesignerSerializationVisibility.Hidden ) ]
@@ -115,8 +115,7 @@ namespace TalnoTor.Windows.Forms.ComponentModel
         }
 
         /// <summary>
-        /// Only FormatException gets the user-facing message. Null or out-of-range text raises
-        /// ArgumentNullException or OverflowException.
+        /// Null or out-of-range text gets the same user-facing message as a non-integer.
         /// </summary>
         void ValidateProperty( object sender )
         {
@@ -124,7 +123,7 @@ namespace TalnoTor.Windows.Forms.ComponentModel
             {
                 int valorConvertido = int.Parse( this.GetText( sender ) );
             }
-            catch ( FormatException )
+            catch ( Exception ex ) when ( ex is FormatException || ex is OverflowException || ex is ArgumentNullException )
             {
                 throw new FormatException( "Valor inválido, somente valores numéricos são aceitos" );
             }

@@ -1,5 +1,7 @@
 using System;
+using System.ComponentModel;
 using System.ComponentModel.Design;
+using System.Drawing.Design;
 using TalnoTor.Windows.Forms;
 using Xunit;
 
@@ -40,7 +42,10 @@ namespace Tests
         {
             IxtelixCheckBoxBase checkBox = Designer.Create<IxtelixCheckBoxBase>();
             Designer grid = new Designer( checkBox, "IsNumeric" );
-            ( ( System.Drawing.Design.UITypeEditor )grid.PropertyDescriptor.GetEditor( typeof( System.Drawing.Design.UITypeEditor ) ) ).GetEditStyle( grid );
+            UITypeEditor editor = ( UITypeEditor )grid.PropertyDescriptor.GetEditor( typeof( UITypeEditor ) );
+            editor.GetEditStyle( grid );
+            editor.GetEditStyle( grid );
+            Assert.Single( Designer.Field<PropertyChangedEventHandler>( checkBox, "PropertyChanged" ).GetInvocationList(), handler => handler.Target == editor );
 
             grid.PropertyDescriptor.SetValue( checkBox, true );
             Assert.Equal( new[] { "1", "0" }, new[] { checkBox.CheckedValue, checkBox.UncheckedValue } );

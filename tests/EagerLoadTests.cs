@@ -9,9 +9,16 @@ namespace Tests
 {
     public class EagerLoadTests
     {
-        static IxtelixBindingNavigatorBase Navigator( FetchModeEnum fetchMode )
+        /// <summary>
+        /// A navigator of the user's own, derived from the toolkit's.
+        /// </summary>
+        class Navegador : IxtelixBindingNavigatorBase
         {
-            IxtelixBindingNavigatorBase navigator = Designer.Create<IxtelixBindingNavigatorBase>();
+        }
+
+        static IxtelixBindingNavigatorBase Navigator( FetchModeEnum fetchMode, IxtelixBindingNavigatorBase navigator = null )
+        {
+            navigator = navigator ?? Designer.Create<IxtelixBindingNavigatorBase>();
             navigator.FetchMode = fetchMode;
             navigator.DataSource = new BindingSource { DataSource = Designer.SampleType( "Sample.Cliente" ) };
             navigator.EagerLoad = new[] { "Cidade" };
@@ -45,6 +52,9 @@ namespace Tests
             Assert.Equal( new[] { "Cidade*", "Cidade", "Pedidos" }, fromGrid );
             Assert.Equal( new[] { "Cidade", "Pedidos" }, Edit( Designer.SmartTag( navigator ), "btnOK", fromSmartTag ) );
             Assert.Equal( fromGrid, fromSmartTag );
+            object derived = null;
+            Assert.Empty( Designer.Messages( () => derived = Edit( Navigator( FetchModeEnum.Eager, Designer.Create<Navegador>() ), "btnOK", new List<string>() ) ) );
+            Assert.Equal( new[] { "Cidade", "Pedidos" }, derived );
         }
 
         [Fact]

@@ -58,7 +58,9 @@ namespace Tests
             List<string> crud = new List<string>(), query = new List<string>(), cancelled = new List<string>();
 
             Assert.Equal( "Sample.FormCadastroCliente", ( ( Type )Pick( lookup, "IxtelixFormCrudType", "btnOK", crud ) ).FullName );
-            Assert.Equal( "Sample.FormConsultaCliente", ( ( Type )Pick( Designer.SmartTag( lookup ), "IxtelixFormQueryType", "btnOK", query ) ).FullName );
+            object picked = null;
+            Assert.Empty( Designer.Messages( () => picked = Pick( Designer.SmartTag( lookup ), "IxtelixFormQueryType", "btnOK", query ) ) );
+            Assert.Equal( "Sample.FormConsultaCliente", ( ( Type )picked ).FullName );
             Assert.Equal( typeof( string ), Pick( Designer.SmartTag( lookup ), "IxtelixFormCrudType", "btnCancel", cancelled ) );
             Assert.Equal( new[] { "FormCadastroCliente" }, crud );
             Assert.Equal( new[] { "FormConsultaCliente" }, query );

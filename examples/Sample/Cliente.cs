@@ -58,4 +58,16 @@ namespace Sample
             BindingSource.DataSource = typeof( Cliente );
         }
     }
+
+    /// <summary>
+    /// A query form that reads its rows as it is built.
+    /// </summary>
+    public class FormConsultaCidade : IxtelixFormQueryBase
+    {
+        public FormConsultaCidade( ObjectContext context )
+            : base( context )
+        {
+            BindingSource.DataSource = context.ExecuteStoreQuery<string>( "select nome from cidade" );
+        }
+    }
 }
