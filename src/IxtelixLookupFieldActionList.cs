@@ -27,8 +27,8 @@ namespace TalnoTor.Windows.Forms.ComponentModel
         // 
         // DataSource Properties
         // 
-        [ Editor( "System.Windows.Forms.Design.DataSourceListEditor, System.Design, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a", typeof( UITypeEditor ) ) ]
-        [ TypeConverter( "System.Windows.Forms.Design.AdvancedBindingTypeConverter, System.Design, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a" ) ]
+        [ Editor( "System.Windows.Forms.Design.DataSourceListEditor", typeof( UITypeEditor ) ) ]
+        [ TypeConverter( "System.Windows.Forms.Design.AdvancedBindingTypeConverter" ) ]
         [ DesignerSerializationVisibility( DesignerSerializationVisibility.Visible ) ]
         public object DataSource
         {
@@ -46,8 +46,8 @@ namespace TalnoTor.Windows.Forms.ComponentModel
         // KeyMember Properties
         // 
         [ DefaultValue( "" ) ]
-        [ Editor( "System.Windows.Forms.Design.DataMemberFieldEditor, System.Design, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a", typeof( UITypeEditor ) ) ]
-        [ TypeConverter( "System.Windows.Forms.Design.DataMemberFieldConverter, System.Design, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a" ) ]
+        [ Editor( "System.Windows.Forms.Design.DataMemberFieldEditor", typeof( UITypeEditor ) ) ]
+        [ TypeConverter( "System.Windows.Forms.Design.DataMemberFieldConverter" ) ]
         [ DesignerSerializationVisibility( DesignerSerializationVisibility.Visible ) ]
         public object KeyMember
         {
@@ -66,8 +66,8 @@ namespace TalnoTor.Windows.Forms.ComponentModel
         // 
         // LookupSource Properties
         // 
-        [ Editor( "System.Windows.Forms.Design.DataSourceListEditor, System.Design, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a", typeof( UITypeEditor ) ) ]
-        [ TypeConverter( "System.Windows.Forms.Design.AdvancedBindingTypeConverter, System.Design, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a" ) ]
+        [ Editor( "System.Windows.Forms.Design.DataSourceListEditor", typeof( UITypeEditor ) ) ]
+        [ TypeConverter( "System.Windows.Forms.Design.AdvancedBindingTypeConverter" ) ]
         [ DesignerSerializationVisibility( DesignerSerializationVisibility.Visible ) ]
         public object LookupSource
         {
@@ -86,7 +86,7 @@ namespace TalnoTor.Windows.Forms.ComponentModel
         // 
         [ Editor( typeof( IxtelixLookupSourceDataMemberFieldEditor ), typeof( UITypeEditor ) ) ]
         [ DefaultValue( "" ) ]
-        [ TypeConverter( "System.Windows.Forms.Design.DataMemberFieldConverter, System.Design, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a" ) ]
+        [ TypeConverter( "System.Windows.Forms.Design.DataMemberFieldConverter" ) ]
         [ DesignerSerializationVisibility( DesignerSerializationVisibility.Visible ) ]
         public object DisplayMember
         {
@@ -108,7 +108,7 @@ namespace TalnoTor.Windows.Forms.ComponentModel
         // 
         [ DefaultValue( "" ) ]
         [ Editor( typeof( IxtelixLookupSourceDataMemberFieldEditor ), typeof( UITypeEditor ) ) ]
-        [ TypeConverter( "System.Windows.Forms.Design.DataMemberFieldConverter, System.Design, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a" ) ]
+        [ TypeConverter( "System.Windows.Forms.Design.DataMemberFieldConverter" ) ]
         [ DesignerSerializationVisibility( DesignerSerializationVisibility.Visible ) ]
         public object ValueMember
         {
