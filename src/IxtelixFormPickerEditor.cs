@@ -103,17 +103,17 @@ namespace TalnoTor.Windows.Forms.ComponentModel
                     formName = formName.Remove(formName.IndexOf(" "));
                     // Matches on the short name only, so the first type with that name in any
                     // namespace wins.
-                    Type betterFormType = assembly.GetTypes().Where(tp => tp.Name == formName).FirstOrDefault();
-                    if (betterFormType != null)
+                    Type designedFormType = assembly.GetTypes().Where(tp => tp.Name == formName).FirstOrDefault();
+                    if (designedFormType != null)
                     {
                         if (_formBaseType == typeof(IxtelixFormQueryBase))
                         {
                             // Searches the assembly of the matched type, which is the assembly
                             // just loaded.
-                            return getQueryTypes(betterFormType.Assembly.GetTypes());
+                            return getQueryTypes(designedFormType.Assembly.GetTypes());
                         }
                         else if (_formBaseType == typeof(IxtelixFormCrudBase))
-                            return getCrudTypes(betterFormType.Assembly.GetTypes());
+                            return getCrudTypes(designedFormType.Assembly.GetTypes());
                     }
                 }
                 return null;
@@ -121,7 +121,7 @@ namespace TalnoTor.Windows.Forms.ComponentModel
 
             private Type[] getQueryTypes(Type[] types)
             {
-                List<Type> querys = new List<Type>();
+                List<Type> queryTypes = new List<Type>();
 
                 foreach (Type tp in types)
                 {
@@ -149,8 +149,8 @@ namespace TalnoTor.Windows.Forms.ComponentModel
                                 object binding = prop.GetValue(obj, null);
                                 if (binding != null)
                                 {
-                                    Type tp2 = null;
-                                    Type tp3 = null;
+                                    Type lookupEntityType = null;
+                                    Type formEntityType = null;
 
                                     if (_lookupField.DataSource != null)
                                     {
@@ -158,17 +158,17 @@ namespace TalnoTor.Windows.Forms.ComponentModel
                                         // DataSource is a Type; otherwise the casts throw
                                         // InvalidCastException, which fillDataGrid reports as a
                                         // missing main binding source.
-                                        tp2 = (Type)((BindingSource)_lookupField.DataSource).DataSource;
-                                        tp3 = (Type)((BindingSource)binding).DataSource;
+                                        lookupEntityType = (Type)((BindingSource)_lookupField.DataSource).DataSource;
+                                        formEntityType = (Type)((BindingSource)binding).DataSource;
 
 
-                                        if (tp2 != null && tp3 != null)
+                                        if (lookupEntityType != null && formEntityType != null)
                                         {
                                             // Compares full names and not Type identity, so types
                                             // loaded through different contexts still match.
-                                            if (tp2.FullName == tp3.FullName)
+                                            if (lookupEntityType.FullName == formEntityType.FullName)
                                             {
-                                                querys.Add(tp);
+                                                queryTypes.Add(tp);
                                             }
                                         }
                                     }
@@ -177,12 +177,12 @@ namespace TalnoTor.Windows.Forms.ComponentModel
                         }
                     }
                 }
-                return querys.ToArray();
+                return queryTypes.ToArray();
             }
 
             private Type[] getCrudTypes(Type[] types)
             {
-                List<Type> crudes = new List<Type>();
+                List<Type> crudTypes = new List<Type>();
 
                 foreach (Type tp in types)
                 {
@@ -199,24 +199,24 @@ namespace TalnoTor.Windows.Forms.ComponentModel
                                 PropertyInfo prop = obj.GetType().GetProperty("UBNMaster");
                                 if (prop != null)
                                 {
-                                    IxtelixBindingNavigatorBase self = (IxtelixBindingNavigatorBase)prop.GetValue(obj, null);
+                                    IxtelixBindingNavigatorBase navigator = (IxtelixBindingNavigatorBase)prop.GetValue(obj, null);
 
                                     if (_lookupField.DataSource != null)
                                     {
                                         // Pertence a um tipo de binding source
 
 
-                                        Type tp2 = (Type)((BindingSource)_lookupField.DataSource).DataSource;
+                                        Type lookupEntityType = (Type)((BindingSource)_lookupField.DataSource).DataSource;
                                         // Reads the data source from the navigator exposed by
                                         // UBNMaster; when that property returns null, the
                                         // exception is swallowed and the form is skipped.
-                                        Type tp3 = (Type)((BindingSource)self.DataSource).DataSource;
+                                        Type formEntityType = (Type)((BindingSource)navigator.DataSource).DataSource;
 
-                                        if (tp2 != null && tp3 != null)
+                                        if (lookupEntityType != null && formEntityType != null)
                                         {
-                                            if (tp2.FullName == tp3.FullName)
+                                            if (lookupEntityType.FullName == formEntityType.FullName)
                                             {
-                                                crudes.Add(tp);
+                                                crudTypes.Add(tp);
                                             }
                                         }
                                     }
@@ -226,7 +226,7 @@ namespace TalnoTor.Windows.Forms.ComponentModel
                         }
                     }
                 }
-                return crudes.ToArray();
+                return crudTypes.ToArray();
             }
 
 
@@ -311,12 +311,12 @@ namespace TalnoTor.Windows.Forms.ComponentModel
 
                 try
                 {
-                    string assembyPath = Directory.GetFiles(IxtelixSettings.Settings.ActiveProjectDebugPath, "*.EXE", SearchOption.AllDirectories).FirstOrDefault();
-                    if (assembyPath != null)
+                    string assemblyPath = Directory.GetFiles(IxtelixSettings.Settings.ActiveProjectDebugPath, "*.EXE", SearchOption.AllDirectories).FirstOrDefault();
+                    if (assemblyPath != null)
                     {
                         tempDomain = AppDomain.CreateDomain("ixtelixTempDomain");
-                        assembly = tempDomain.Load(AssemblyName.GetAssemblyName(assembyPath));
-                        ixtelixFormsInfo = getComponentsDescription(assembly, assembyPath);
+                        assembly = tempDomain.Load(AssemblyName.GetAssemblyName(assemblyPath));
+                        ixtelixFormsInfo = getComponentsDescription(assembly, assemblyPath);
 
                         if (bsComponents.DataSource == null)
                         {
