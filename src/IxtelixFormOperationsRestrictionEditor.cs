@@ -84,9 +84,9 @@ namespace TalnoTor.Windows.Forms.ComponentModel
             List<int> keys = context.ExecuteStoreQuery<int>("SELECT id FROM tb_seg_sistema_modulo_funcao WHERE tb_seg_sistema_modulo_id = :p0", moduleKey).ToList();
             foreach (int key in keys)
             {
-                int id1 = context.ExecuteStoreQuery<int>("SELECT tb_seg_sistema_funcao_id FROM tb_seg_sistema_modulo_funcao WHERE id = :p0", key).SingleOrDefault();
-                string name1 = context.ExecuteStoreQuery<string>("SELECT descricao FROM tb_seg_sistema_funcao WHERE id = :p0", id1).SingleOrDefault();
-                functions.Add(new IxtelixKeyNameByDesign(key, name1));
+                int functionId = context.ExecuteStoreQuery<int>("SELECT tb_seg_sistema_funcao_id FROM tb_seg_sistema_modulo_funcao WHERE id = :p0", key).SingleOrDefault();
+                string functionName = context.ExecuteStoreQuery<string>("SELECT descricao FROM tb_seg_sistema_funcao WHERE id = :p0", functionId).SingleOrDefault();
+                functions.Add(new IxtelixKeyNameByDesign(key, functionName));
             }
 
             return functions;
@@ -98,16 +98,16 @@ namespace TalnoTor.Windows.Forms.ComponentModel
             List<int> keys = context.ExecuteStoreQuery<int>("SELECT id FROM tb_seg_sistema_modulo_operacao WHERE sistema_modulo_funcao_id = :p0", functionKey).ToList();
             foreach (int key in keys)
             {
-                int id = context.ExecuteStoreQuery<int>(
+                int operationId = context.ExecuteStoreQuery<int>(
                     "SELECT sistema_operacao_id FROM tb_seg_sistema_modulo_operacao WHERE id = :p0", key).SingleOrDefault();
 
-                int id1 = context.ExecuteStoreQuery<int>(
-                    "SELECT tb_seg_operacao_basica_id FROM tb_seg_sistema_operacao WHERE id = :p0", id).SingleOrDefault();
+                int basicOperationId = context.ExecuteStoreQuery<int>(
+                    "SELECT tb_seg_operacao_basica_id FROM tb_seg_sistema_operacao WHERE id = :p0", operationId).SingleOrDefault();
 
-                string name1 = context.ExecuteStoreQuery<string>(
-                    "SELECT descricao FROM tb_seg_operacao_basica WHERE id = :p0", id1).FirstOrDefault();
+                string operationName = context.ExecuteStoreQuery<string>(
+                    "SELECT descricao FROM tb_seg_operacao_basica WHERE id = :p0", basicOperationId).FirstOrDefault();
 
-                operations.Add(new IxtelixKeyNameByDesign(key, name1));
+                operations.Add(new IxtelixKeyNameByDesign(key, operationName));
             }
 
             return operations;
