@@ -74,14 +74,14 @@ namespace TalnoTor.Windows.Forms.ComponentModel
                 PropertyDescriptor property = TypeDescriptor.GetProperties(context.Instance)["DataSource"];
                 if (property != null)
                 {
-                    object lookupSource = property.GetValue(context.Instance);
+                    object dataSource = property.GetValue(context.Instance);
                     // The current member string and the instance's DataSource are wrapped as the
                     // picker's initial selection.
-                    object oldSelection = Activator.CreateInstance(this.DesignBindingType, lookupSource, (string)value);
-                    object newSelection = this.InvokePickMethodFromDesignBindingPicker(context, provider, lookupSource, oldSelection);
+                    object oldSelection = Activator.CreateInstance(this.DesignBindingType, dataSource, (string)value);
+                    object newSelection = this.InvokePickMethodFromDesignBindingPicker(context, provider, dataSource, oldSelection);
                     // The value changes only when a DataSource is set and the picker returns a
                     // selection; otherwise the original member string is returned.
-                    if (lookupSource != null && newSelection != null)
+                    if (dataSource != null && newSelection != null)
                     {
                         value = newSelection.GetType().GetProperty("DataMember").GetValue(newSelection, null);
                     }
@@ -96,14 +96,14 @@ namespace TalnoTor.Windows.Forms.ComponentModel
             return UITypeEditorEditStyle.DropDown;
         }
 
-        private object InvokePickMethodFromDesignBindingPicker(ITypeDescriptorContext context, IServiceProvider provider, object lookupSource, object oldSelection)
+        private object InvokePickMethodFromDesignBindingPicker(ITypeDescriptorContext context, IServiceProvider provider, object dataSource, object oldSelection)
         {
             BindingFlags invokeMethod = BindingFlags.Instance | BindingFlags.Public | BindingFlags.InvokeMethod;
             // Arguments are passed by position to Pick, so their order and count must match that
             // method's parameter list.
             object[] arguments = new object[]
             {
-                context, provider, false, true, false, lookupSource, string.Empty, oldSelection
+                context, provider, false, true, false, dataSource, string.Empty, oldSelection
             };
 
             return DesignBindingPickerType.InvokeMember("Pick", invokeMethod, null, DesignBindingPicker, arguments);
