@@ -21,10 +21,10 @@ namespace TalnoTor.Windows.Forms.ComponentModel
         {
             this.linkedControl = ( IxtelixCheckBoxBase )this.LinkedControl;
 
-            // The handler is bound by method name, so renaming SomePropertyChanged makes
+            // The handler is bound by method name, so renaming ControlPropertyChanged makes
             // construction fail. It fires for edits made in the property grid as well as in this
             // panel.
-            this.AddEventHandler( this.linkedControl, "SomePropertyChanged" );
+            this.AddEventHandler( this.linkedControl, "ControlPropertyChanged" );
         }
 
         [TypeConverter( typeof( BooleanConverter ) )]
@@ -38,9 +38,8 @@ namespace TalnoTor.Windows.Forms.ComponentModel
             {
                 GetPropertyByName( "IsNumeric" ).SetValue( linkedControl, value );
                 // The panel is refreshed so it shows the CheckedValue and UncheckedValue rewritten
-                // by SomePropertyChanged after the IsNumeric change.
-                DesignerActionUIService aux = ( DesignerActionUIService )GetService( typeof( DesignerActionUIService ) );
-                aux.Refresh( this.linkedControl );
+                // by ControlPropertyChanged after the IsNumeric change.
+                ( ( DesignerActionUIService )GetService( typeof( DesignerActionUIService ) ) ).Refresh( this.linkedControl );
             }        
         }
 
@@ -88,13 +87,13 @@ namespace TalnoTor.Windows.Forms.ComponentModel
         void AddEventHandler( object target, string methodName )
         {
             // The linked control must expose a public event named PropertyChanged whose handler
-            // type fits SomePropertyChanged.
+            // type fits ControlPropertyChanged.
             EventInfo eventInfo = target.GetType().GetEvent( "PropertyChanged" );
             Delegate methodInvoker = Delegate.CreateDelegate( eventInfo.EventHandlerType, this, methodName );
             eventInfo.AddEventHandler( target, methodInvoker );
         }
 
-        void SomePropertyChanged( object sender, PropertyChangedEventArgs e )
+        void ControlPropertyChanged( object sender, PropertyChangedEventArgs e )
         {
             // Value edits are checked only while IsNumeric is true. A non-integer then throws a
             // FormatException back to whoever set the property.
@@ -140,7 +139,7 @@ namespace TalnoTor.Windows.Forms.ComponentModel
         {
             try
             {
-                int valorConvertido = int.Parse( this.GetText( sender, property ) );
+                int.Parse( this.GetText( sender, property ) );
             }
             catch ( Exception ex ) when ( ex is FormatException || ex is OverflowException || ex is ArgumentNullException )
             {

@@ -18,23 +18,23 @@ namespace TalnoTor.Windows.Forms.ComponentModel
         public override UITypeEditorEditStyle GetEditStyle(System.ComponentModel.ITypeDescriptorContext context)
         {
             // Get notified when the value is changed  
-            AddEventHandler(context.Instance, "SomePropertyChanged");
+            AddEventHandler(context.Instance, "ControlPropertyChanged");
 
             return base.GetEditStyle(context);
         }
 
         void AddEventHandler(object target, string methodName)
         {
-            System.Reflection.EventInfo evInfo = target.GetType().
+            System.Reflection.EventInfo eventInfo = target.GetType().
                 GetEvent("PropertyChanged");
             // The target must have a PropertyChanged event whose delegate signature fits the named
             // method on this editor.
-            Delegate eh = Delegate.CreateDelegate(evInfo.EventHandlerType, this, methodName);
-            evInfo.RemoveEventHandler(target, eh);
-            evInfo.AddEventHandler(target, eh);
+            Delegate handler = Delegate.CreateDelegate(eventInfo.EventHandlerType, this, methodName);
+            eventInfo.RemoveEventHandler(target, handler);
+            eventInfo.AddEventHandler(target, handler);
         }
 
-        void SomePropertyChanged(object sender, PropertyChangedEventArgs e)
+        void ControlPropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             // Checked and unchecked values are only checked when IsNumeric is true; in text mode
             // any string is accepted.
@@ -73,7 +73,7 @@ namespace TalnoTor.Windows.Forms.ComponentModel
         {
             try
             {
-                int i = int.Parse(this.GetText(sender, property));
+                int.Parse(this.GetText(sender, property));
             }
             catch(Exception ex) when (ex is FormatException || ex is OverflowException || ex is ArgumentNullException)
             {

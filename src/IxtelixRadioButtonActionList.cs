@@ -21,9 +21,9 @@ namespace TalnoTor.Windows.Forms.ComponentModel
         {
             this.linkedControl = ( IxtelixRadioButtonBase )this.LinkedControl;
 
-            // The handler is bound by method name, so renaming SomePropertyChanged makes
+            // The handler is bound by method name, so renaming ControlPropertyChanged makes
             // construction fail.
-            this.AddEventHandler( this.linkedControl, "SomePropertyChanged" );
+            this.AddEventHandler( this.linkedControl, "ControlPropertyChanged" );
         }
 
         [TypeConverter( typeof( BooleanConverter ) )]
@@ -36,10 +36,9 @@ namespace TalnoTor.Windows.Forms.ComponentModel
             set
             {
                 GetPropertyByName( "IsNumeric" ).SetValue( linkedControl, value );
-                // The refresh shows the Value rewritten by SomePropertyChanged after the IsNumeric
+                // The refresh shows the Value rewritten by ControlPropertyChanged after the IsNumeric
                 // change.
-                DesignerActionUIService aux = ( DesignerActionUIService )GetService( typeof( DesignerActionUIService ) );
-                aux.Refresh( this.linkedControl );
+                ( ( DesignerActionUIService )GetService( typeof( DesignerActionUIService ) ) ).Refresh( this.linkedControl );
             }        
         }
 
@@ -79,13 +78,13 @@ namespace TalnoTor.Windows.Forms.ComponentModel
             eventInfo.AddEventHandler( target, methodInvoker );
         }
 
-        void SomePropertyChanged( object sender, PropertyChangedEventArgs e )
+        void ControlPropertyChanged( object sender, PropertyChangedEventArgs e )
         {
             // Value edits are checked only while IsNumeric is true. A non-integer throws back to
             // the setter.
             if ( e.PropertyName == "Value" )
             {
-                if ( VeriryIsNumeric( sender ) )
+                if ( VerifyIsNumeric( sender ) )
                 {
                     ValidateProperty( sender );
                 }
@@ -94,7 +93,7 @@ namespace TalnoTor.Windows.Forms.ComponentModel
             {
                 // Switching to numeric keeps an integer Value: "7" stays "7", while "abc" becomes
                 // "1".
-                if ( VeriryIsNumeric( sender ) )
+                if ( VerifyIsNumeric( sender ) )
                 {
                     try
                     {
@@ -105,7 +104,7 @@ namespace TalnoTor.Windows.Forms.ComponentModel
                         this.SetText( sender, "1" );
                     }
                 }
-                else if ( !VeriryIsNumeric( sender ) )
+                else if ( !VerifyIsNumeric( sender ) )
                 {                    
                     // Switching to non-numeric always replaces Value with prompt text, even a
                     // valid number.
@@ -121,7 +120,7 @@ namespace TalnoTor.Windows.Forms.ComponentModel
         {
             try
             {
-                int valorConvertido = int.Parse( this.GetText( sender ) );
+                int.Parse( this.GetText( sender ) );
             }
             catch ( Exception ex ) when ( ex is FormatException || ex is OverflowException || ex is ArgumentNullException )
             {
@@ -129,7 +128,7 @@ namespace TalnoTor.Windows.Forms.ComponentModel
             }
         }
 
-        bool VeriryIsNumeric( object sender )
+        bool VerifyIsNumeric( object sender )
         {
             return ( bool )sender.GetType().GetProperty( "IsNumeric" ).GetValue( sender, null );
         }
